@@ -18,6 +18,11 @@ namespace AxTorleLix
 		private AxDravezaPosAgentEventMulticaster eventMulticaster   ;
 		private AxHost.ConnectionPointCookie cookie            ;
 
+		public AxDravezaPosAgent() : 
+			base("74091a7f-fd8c-4440-96a2-cb2eb8bad896")
+		{
+		}
+
 		#region delegates
 		/// <summary>
 		/// This is the backing delegate for the OnApprovalEnd event. It is written only through the
