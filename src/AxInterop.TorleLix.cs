@@ -153,10 +153,10 @@ namespace AxTorleLix
 				do
 				{
 					previous = eventHandler;
-					EventHandler value2 = (EventHandler)System.Delegate.Combine(previous, value);
+					EventHandler combined = (EventHandler)System.Delegate.Combine(previous, value);
 					// CompareExchange returns the value that was in the field. The loop ends only
 					// when that value equals the snapshot, which means the swap took effect.
-					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref OnOnApprovalEnd, value2, previous);
+					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref OnOnApprovalEnd, combined, previous);
 				} while (eventHandler != previous);
 			}
 			remove
@@ -169,8 +169,8 @@ namespace AxTorleLix
 				do
 				{
 					previous = eventHandler;
-					EventHandler value2 = (EventHandler)System.Delegate.Remove(previous, value);
-					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref OnOnApprovalEnd, value2, previous);
+					EventHandler remaining = (EventHandler)System.Delegate.Remove(previous, value);
+					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref OnOnApprovalEnd, remaining, previous);
 				} while (eventHandler != previous);
 			}
 		}
@@ -186,8 +186,8 @@ namespace AxTorleLix
 				do
 				{
 					previous = eventHandler;
-					EventHandler value2 = (EventHandler)System.Delegate.Combine(previous, value);
-					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref OnOnApprovalChanged, value2, previous);
+					EventHandler combined = (EventHandler)System.Delegate.Combine(previous, value);
+					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref OnOnApprovalChanged, combined, previous);
 				} while (eventHandler != previous);
 			}
 			remove
@@ -199,8 +199,8 @@ namespace AxTorleLix
 				do
 				{
 					previous = eventHandler;
-					EventHandler value2 = (EventHandler)System.Delegate.Remove(previous, value);
-					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref OnOnApprovalChanged, value2, previous);
+					EventHandler remaining = (EventHandler)System.Delegate.Remove(previous, value);
+					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref OnOnApprovalChanged, remaining, previous);
 				} while (eventHandler != previous);
 			}
 		}
