@@ -220,43 +220,37 @@ namespace AxTorleLix
 				throw new AxHost.InvalidActiveXStateException("Init",AxHost.ActiveXInvokeKind.MethodInvoke);
 			// Each method returns the control's Int16 result unchanged. This wrapper neither
 			// interprets nor checks it, so callers must read the codes themselves.
-			System.Int16 _retval = ocx.Init();
-			return _retval;
+			return ocx.Init();
 		}
 		public virtual System.Int16 DRAVEZA_Approval()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_Approval",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_Approval();
-			return _retval;
+			return ocx.DRAVEZA_Approval();
 		}
 		public virtual System.Int16 DRAVEZA_Approval_Event()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_Approval_Event",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_Approval_Event();
-			return _retval;
+			return ocx.DRAVEZA_Approval_Event();
 		}
 		public virtual System.Int16 DRAVEZA_SSGPay()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_SSGPay",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_SSGPay();
-			return _retval;
+			return ocx.DRAVEZA_SSGPay();
 		}
 		public virtual System.Int16 DRAVEZA_CashIC()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_CashIC",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_CashIC();
-			return _retval;
+			return ocx.DRAVEZA_CashIC();
 		}
 		public virtual System.Int16 SetLogPath()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("SetLogPath",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.SetLogPath();
-			return _retval;
+			return ocx.SetLogPath();
 		}
 		/// <summary>
 		/// This forwards to the control's exit call. Afterwards the host object and its ocx
@@ -266,29 +260,25 @@ namespace AxTorleLix
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("Agent_Exit",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.Agent_Exit();
-			return _retval;
+			return ocx.Agent_Exit();
 		}
 		public virtual System.Int16 DRAVEZA_Agent_Stop()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_Agent_Stop",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_Agent_Stop();
-			return _retval;
+			return ocx.DRAVEZA_Agent_Stop();
 		}
 		public virtual System.Int16 DRAVEZA_Approval_Unit()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_Approval_Unit",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_Approval_Unit();
-			return _retval;
+			return ocx.DRAVEZA_Approval_Unit();
 		}
 		public virtual System.Int16 DRAVEZA_ICApproval()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_ICApproval",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_ICApproval();
-			return _retval;
+			return ocx.DRAVEZA_ICApproval();
 		}
 		/// <summary>
 		/// The path is marshalled as a BSTR and handed to the control as is. A null reference
@@ -301,43 +291,37 @@ namespace AxTorleLix
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_FileDelete",AxHost.ActiveXInvokeKind.MethodInvoke);
 			// Whether and how the file is deleted, and what code comes back, is decided entirely
 			// by the control.
-			System.Int16 _retval = ocx.DRAVEZA_FileDelete(inFilePath);
-			return _retval;
+			return ocx.DRAVEZA_FileDelete(inFilePath);
 		}
 		public virtual System.Int16 SetInfoPath()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("SetInfoPath",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.SetInfoPath();
-			return _retval;
+			return ocx.SetInfoPath();
 		}
 		public virtual System.Int16 Multivan_Approval()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("Multivan_Approval",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.Multivan_Approval();
-			return _retval;
+			return ocx.Multivan_Approval();
 		}
 		public virtual System.Int16 DRAVEZA_LastTradeData()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_LastTradeData",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_LastTradeData();
-			return _retval;
+			return ocx.DRAVEZA_LastTradeData();
 		}
 		public virtual System.Int16 DRAVEZA_SelectApproval()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_SelectApproval",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_SelectApproval();
-			return _retval;
+			return ocx.DRAVEZA_SelectApproval();
 		}
 		public virtual System.Int16 DRAVEZA_CJApproval()
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_CJApproval",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_CJApproval();
-			return _retval;
+			return ocx.DRAVEZA_CJApproval();
 		}
 		/// <summary>
 		/// 기능 : 단말기/카드사 환경 설정
@@ -346,8 +330,7 @@ namespace AxTorleLix
 		{
 			if (ocx == null) 
 				throw new AxHost.InvalidActiveXStateException("DRAVEZA_AgentInfoSet",AxHost.ActiveXInvokeKind.MethodInvoke);
-			System.Int16 _retval = ocx.DRAVEZA_AgentInfoSet();
-			return _retval;
+			return ocx.DRAVEZA_AgentInfoSet();
 		}
 		#endregion
 
